@@ -1,0 +1,2 @@
+CREATE TABLE Quizs (Id INTEGER PRIMARY KEY, Name TEXT, Teacher TEXT, Key TEXT, Minutes TEXT, Statement TEXT, A TEXT, B TEXT, C TEXT, D TEXT, Correct TEXT);
+CREATE TABLE Results (Id INTEGER PRIMARY KEY, Quiz TEXT, Teacher TEXT, Student TEXT, Marks INTEGER);
