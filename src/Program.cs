@@ -11,7 +11,7 @@ namespace QUIZIServices
         {
             WebServiceHost host = new WebServiceHost(typeof(Service1), new Uri("http://localhost:8080/Service1.svc"));
             host.Open();
-            Console.WriteLine("Service1 listens at http://localhost:8080/Service1.svc");
+            Console.WriteLine("Service1 listens at " + host.BaseAddresses[0]);
             Thread.Sleep(Timeout.Infinite);
         }
     }
