@@ -50,21 +50,21 @@ namespace QUIZIServices
         public string getAllResultStudent(string student)
         {
             var q = db.Results.Where(x => x.Student == student).ToList();
-            return JsonConvert.SerializeObject(q).ToString();
+            return JsonConvert.SerializeObject(q);
 
         }
 
         public string getAllResultTeacher(string teacher)
         {
             var q = db.Results.Where(x => x.Teacher == teacher).ToList();
-            return JsonConvert.SerializeObject(q).ToString();
+            return JsonConvert.SerializeObject(q);
             
         }
 
         public string getAllResultQuiz(string Quiz)
         {
             var q = db.Results.Where(x => x.Quiz == Quiz).ToList();
-            return JsonConvert.SerializeObject(q).ToString();
+            return JsonConvert.SerializeObject(q);
             
         }
     }
