@@ -61,9 +61,9 @@ namespace QUIZIServices
             
         }
 
-        public string getAllResultQuiz(string Quiz)
+        public string getAllResultQuiz(string quiz)
         {
-            var q = db.Results.Where(x => x.Quiz == Quiz).ToList();
+            var q = db.Results.Where(x => x.Quiz == quiz).ToList();
             return JsonConvert.SerializeObject(q);
             
         }
